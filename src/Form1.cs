@@ -140,17 +140,17 @@ namespace SimpleSave
 
         private void openSpSaves_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("explorer.exe", spFileSaver.directory);
+            System.Diagnostics.Process.Start("explorer.exe", string.Format("\"{0}\"", spFileSaver.directory));
         }
 
         private void openMpSaves_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("explorer.exe", mpFileSaver.directory);
+            System.Diagnostics.Process.Start("explorer.exe", string.Format("\"{0}\"", mpFileSaver.directory));
         }
 
         private void openReplays_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("explorer.exe", replayFileSaver.directory);
+            System.Diagnostics.Process.Start("explorer.exe", string.Format("\"{0}\"", replayFileSaver.directory));
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -121,6 +122,32 @@ namespace SimpleSave.Tests
                 Assert.False(File.Exists(firstSave));
                 Assert.True(File.Exists(firstReplay));
             }
+        }
+
+        [Fact]
+        public void OpenHandsTheWholeFolderToExplorer()
+        {
+            folder("Shogun2", "save_games");
+            string bin = Directory.CreateDirectory(Path.Combine(root, "bin")).FullName;
+            string explorer = Path.Combine(bin, "explorer.exe");
+            string opened = Path.Combine(root, "opened");
+            File.WriteAllText(explorer, string.Format("#!/bin/sh\nprintf '%s %s' \"$#\" \"$1\" > '{0}.part' && mv '{0}.part' '{0}'\n", opened));
+            Process.Start("chmod", string.Format("+x '{0}'", explorer)).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                using (Form1 form = showForm())
+                {
+                    control<Button>(form, "openSpSaves").PerformClick();
+                    Assert.True(Saves.WaitFor(opened, 5));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            Assert.Equal(string.Format(@"1 {0}\The Creative Assembly\Shogun2\save_games", root), File.ReadAllText(opened));
         }
     }
 }
