@@ -58,8 +58,17 @@ namespace SimpleSave
                 // backup, so File.Copy cannot fail on an existing target.
                 if (DateTime.Compare(LastSaveDate, lastSaved) != 0 && !File.Exists(newFileName))
                 {
+                    try
+                    {
+                        File.Copy(savePath, newFileName);
+                    }
+                    catch (IOException)
+                    {
+                        // The game may still be writing or holding the save; it is not marked as
+                        // saved, so the next tick copies it.
+                        return;
+                    }
                     lastSaved = LastSaveDate;
-                    File.Copy(savePath, newFileName);
 
                     // Zero or less means keep every backup and track nothing.
                     if (deleteAfter > 0)

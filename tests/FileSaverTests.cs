@@ -48,6 +48,20 @@ namespace SimpleSave.Tests
         }
 
         [Fact]
+        public void SaveHeldOpenIsCopiedOnNextBackup()
+        {
+            string copy = writeSave(7);
+            using (new FileStream(Path.Combine(dir, "auto_save.save"), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                saver.backup();
+            }
+            Assert.False(File.Exists(copy));
+
+            saver.backup();
+            Assert.True(File.Exists(copy));
+        }
+
+        [Fact]
         public void NoSaveFileMakesNothing()
         {
             saver.backup();
