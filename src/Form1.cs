@@ -177,7 +177,8 @@ namespace SimpleSave
         {
             createFileSavers(EMPIRE_DIR);
             // Replaces the single-player saver because this game uses its own extension for saves.
-            spFileSaver = new FileSaver(getSpPath(EMPIRE_DIR), @"auto_save", "empire_save");            setCheckboxStates();
+            spFileSaver = new FileSaver(getSpPath(EMPIRE_DIR), @"auto_save", "empire_save");
+            setCheckboxStates();
             saveReplays.Checked = false;
             saveReplays.Enabled = false;
         }
